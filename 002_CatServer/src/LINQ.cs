@@ -1,5 +1,5 @@
-using Dalravik;
-using Dalravik.LINQ;
+using Floware;
+using Floware.LINQ;
 using System;
 using System.Text;
 

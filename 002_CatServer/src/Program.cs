@@ -1,18 +1,18 @@
-using Dalravik;
-using Dalravik.Concurrent;
-using Dalravik.LINQ;
-using Dalravik.Logging;
-using Dalravik.PLC.CAT;
-using Dalravik.PLC.Model;
-using Dalravik.TCP;
-using Dalravik.Utils;
+using Floware;
+using Floware.Concurrent;
+using Floware.LINQ;
+using Floware.Logging;
+using Floware.PLC.CAT;
+using Floware.PLC.Model;
+using Floware.TCP;
+using Floware.Utils;
 using log4net.Core;
 using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
-using static Dalravik.LINQ.LinqConcurrent;
+using static Floware.LINQ.LinqConcurrent;
 
 namespace CatServer
 {
