@@ -53,6 +53,16 @@ namespace Jaldavia
 			}
 		}
 
+		/// <summary>
+		/// AskBit's naming rule: prefix_group_name, the group being a parent AskGroup's name when
+		/// both names are set; empty parts are left out.
+		/// </summary>
+		internal static string fullName(this forms.Control source, string prefix, string name)
+		{
+			var group = source.Parent as EXT.AskGroup;
+			return string.Join("_", new[] { prefix, !name.empty() && group != null ? group.AskName : null, name }.Where(x => !x.empty()));
+		}
+
 		public static void csvFile(this forms.DataGridView dataGrid,string path)
 		{
 			var grid = dataGrid;
@@ -69,9 +79,9 @@ namespace Jaldavia
 				{
 					dlg.InitialDirectory = path;
 				}
-				// hh is the 12-hour clock, so morning and afternoon saves can share a name; e.g.
-				// 2:05:09 PM on 3 Jan 2024 with suffix "Orders" gives "20240103020509Orders".
-				string fileName = "{0:yyyyMMddhhmmss}{1}".format(DateTime.Now,suffix);
+				// 24-hour clock, e.g. 2:05:09 PM on 3 Jan 2024 with suffix "Orders" gives
+				// "20240103140509Orders".
+				string fileName = "{0:yyyyMMddHHmmss}{1}".format(DateTime.Now,suffix);
 				dlg.FileName = fileName;
 				if (dlg.ShowDialog() == forms.DialogResult.OK)
 				{
@@ -91,8 +101,7 @@ namespace Jaldavia
 			Ztring z = 1024 * 128;
 			int ColumnCount = grid.ColumnCount;
 			int RowCount = grid.Rows.Count;
-			// The header has no trailing comma, but every data cell below ends with one, so data
-			// lines carry one extra empty field.
+			// Cells are separated by commas, so data lines carry as many fields as the header.
 			z.Add(string.Join(",", ((System.Collections.IEnumerable)grid.Columns).Cast<forms.DataGridViewColumn>().Select(x => x.HeaderText)));
 			z.Line();
 			for (int i = 0; i < RowCount; i++)
@@ -100,15 +109,15 @@ namespace Jaldavia
 				for (int j = 0; j < ColumnCount; j++)
 				{
 					var x = grid[j, i].Value;
-					// Null cells still emit a comma so the following values keep their column
-					// positions.
-					if (x == null)
+					if (j > 0)
 					{
 						z.Add(",");
 					}
-					else
+					// Null cells leave their field empty so the following values keep their
+					// column positions.
+					if (x != null)
 					{
-						z.Add((x is DateTime) ? "{0:yyyy-MM-dd HH:mm:ss},".format(x) : "{0},".format(x));
+						z.Add((x is DateTime) ? "{0:yyyy-MM-dd HH:mm:ss}".format(x) : "{0}".format(x));
 					}
 				}
 				z.Line();

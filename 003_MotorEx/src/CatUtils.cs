@@ -1,9 +1,7 @@
 namespace MotorEx
 {
     using Floware.LINQ;
-    using Floware.PLC.BRK;
     using Floware.PLC.CAT;
-    using Floware.PLC.Common;
     using Floware.PLC.Model;
     using System;
     using System.Collections.Generic;

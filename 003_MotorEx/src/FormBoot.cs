@@ -138,10 +138,9 @@ namespace MotorEx {
 		public double ToDcl { set => cat.WriteWord(askDcl.AskFullName, value); }
 		public bool MoveTo { set => cat.WriteBit(askMoveTo.AskFullNameSW, value); }
 		/// <summary>
-		/// This bit address is a fixed string, not taken from a control, so it stays on S0 whatever
-		/// slave number is configured.
+		/// This bit has no control; its name is taken from the slave group like every other name.
 		/// </summary>
-		public bool Move2nd { set => cat.WriteBit("S0_REQ_MOVE_2ND", value); }
+		public bool Move2nd { set => cat.WriteBit("{0}_{1}".format(askGroup2.AskName, MotorBitY.REQ_MOVE_2ND), value); }
 		public bool MoveStop { set => cat.WriteBit(askMvStop.AskFullNameSW, value); }
 
 		private void bTsGet_Click(object sender, EventArgs e) {
@@ -308,7 +307,7 @@ namespace MotorEx {
 			this.askBit4.AskBitOn = false;
 			this.askBit4.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBit4.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askBit4.AskLampType = Jaldavia.BIT.AskBit.LampType.Momentary;
+			this.askBit4.AskLampType = Jaldavia.BIT.AskBit.LampType.None;
 			this.askBit4.AskNameLP = null;
 			this.askBit4.AskNameSW = "REQ_MOVE_ONE";
 			this.askBit4.AskText = "Move One";
@@ -339,7 +338,7 @@ namespace MotorEx {
 			this.askMoveTo.AskBitOn = false;
 			this.askMoveTo.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askMoveTo.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askMoveTo.AskLampType = Jaldavia.BIT.AskBit.LampType.Momentary;
+			this.askMoveTo.AskLampType = Jaldavia.BIT.AskBit.LampType.None;
 			this.askMoveTo.AskNameLP = null;
 			this.askMoveTo.AskNameSW = "REQ_MOVE_TO";
 			this.askMoveTo.AskText = "Move To";
@@ -356,7 +355,7 @@ namespace MotorEx {
 			this.askBit1.AskBitOn = false;
 			this.askBit1.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBit1.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askBit1.AskLampType = Jaldavia.BIT.AskBit.LampType.Momentary;
+			this.askBit1.AskLampType = Jaldavia.BIT.AskBit.LampType.None;
 			this.askBit1.AskNameLP = null;
 			this.askBit1.AskNameSW = "REQ_CONTINUE";
 			this.askBit1.AskText = "Continue";
@@ -469,7 +468,7 @@ namespace MotorEx {
 			this.askMvStop.AskBitOn = false;
 			this.askMvStop.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askMvStop.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askMvStop.AskLampType = Jaldavia.BIT.AskBit.LampType.Momentary;
+			this.askMvStop.AskLampType = Jaldavia.BIT.AskBit.LampType.None;
 			this.askMvStop.AskNameLP = null;
 			this.askMvStop.AskNameSW = "REQ_MOVE_STOP";
 			this.askMvStop.AskText = "Move Stop";
@@ -499,7 +498,7 @@ namespace MotorEx {
 			this.askBit39.AskBitOn = false;
 			this.askBit39.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBit39.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askBit39.AskLampType = Jaldavia.BIT.AskBit.LampType.Momentary;
+			this.askBit39.AskLampType = Jaldavia.BIT.AskBit.LampType.None;
 			this.askBit39.AskNameLP = null;
 			this.askBit39.AskNameSW = "REQ_JOG_M";
 			this.askBit39.AskText = "Jog [-]";
@@ -528,10 +527,10 @@ namespace MotorEx {
 			// askBitHm
 			// 
 			this.askBitHm.AskBitOn = false;
-			this.askBitHm.AskBitType = Jaldavia.BIT.AskBit.BitType.Enabler;
+			this.askBitHm.AskBitType = Jaldavia.BIT.AskBit.BitType.Toggle;
 			this.askBitHm.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBitHm.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askBitHm.AskLampType = Jaldavia.BIT.AskBit.LampType.Momentary;
+			this.askBitHm.AskLampType = Jaldavia.BIT.AskBit.LampType.None;
 			this.askBitHm.AskNameLP = null;
 			this.askBitHm.AskNameSW = "REQ_HOME";
 			this.askBitHm.AskText = "Home";
@@ -548,7 +547,7 @@ namespace MotorEx {
 			this.askBit42.AskBitOn = false;
 			this.askBit42.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBit42.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askBit42.AskLampType = Jaldavia.BIT.AskBit.LampType.Momentary;
+			this.askBit42.AskLampType = Jaldavia.BIT.AskBit.LampType.None;
 			this.askBit42.AskNameLP = null;
 			this.askBit42.AskNameSW = "REQ_JOG_P";
 			this.askBit42.AskText = "Jog [+]";
@@ -611,7 +610,7 @@ namespace MotorEx {
 			// askBit28
 			// 
 			this.askBit28.AskBitOn = false;
-			this.askBit28.AskBitType = Jaldavia.BIT.AskBit.BitType.Enabler;
+			this.askBit28.AskBitType = Jaldavia.BIT.AskBit.BitType.Toggle;
 			this.askBit28.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBit28.AskColorBitOn = System.Drawing.Color.Lime;
 			this.askBit28.AskNameLP = "SVO_ON";
@@ -646,7 +645,7 @@ namespace MotorEx {
 			// askBit2
 			// 
 			this.askBit2.AskBitOn = false;
-			this.askBit2.AskBitType = Jaldavia.BIT.AskBit.BitType.Enabler;
+			this.askBit2.AskBitType = Jaldavia.BIT.AskBit.BitType.Toggle;
 			this.askBit2.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBit2.AskColorBitOn = System.Drawing.Color.Lime;
 			this.askBit2.AskNameLP = "READY";
@@ -938,7 +937,7 @@ namespace MotorEx {
 			// askBit14
 			// 
 			this.askBit14.AskBitOn = false;
-			this.askBit14.AskBitType = Jaldavia.BIT.AskBit.BitType.Enabler;
+			this.askBit14.AskBitType = Jaldavia.BIT.AskBit.BitType.Toggle;
 			this.askBit14.AskColorBitOff = System.Drawing.Color.Transparent;
 			this.askBit14.AskColorBitOn = System.Drawing.Color.Lime;
 			this.askBit14.AskFaked = true;
@@ -1038,7 +1037,7 @@ namespace MotorEx {
 		}
 
 		void plc_OnDisconnect(string id) {
-			base["PLC"] = 1;
+			base["PLC"] = 0;
 		}
 
 		void plc_OnConnect(string id) {

@@ -1,5 +1,4 @@
 using Floware.LINQ;
-using Floware.MVVMy;
 using System;
 using System.ComponentModel;
 using System.Drawing;

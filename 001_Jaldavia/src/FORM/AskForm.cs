@@ -1,4 +1,3 @@
-using Floware.IO;
 using Floware.LINQ;
 using Floware.Logging;
 using Floware.PLC;
@@ -133,8 +132,7 @@ namespace Jaldavia.FORM {
 
         /// <summary>
         /// Pushes the current controller values into every control, as if each signal had just
-        /// changed; only names the controller knows are read. Belt state and diverter groups are
-        /// not read here and update only from change events.
+        /// changed; only names the controller knows are read.
         /// </summary>
         protected void AskRefresh() {
             ToolTipMake();
@@ -145,6 +143,8 @@ namespace Jaldavia.FORM {
             grpWds.Where(x => plc.HasWordName(x.Key)).each(x=>{_WordChgd(plc.ReadWord(x.Key));});
             grpSts.Where(x => plc.HasWordName(x.Key)).each(x => { _WordChgd(plc.ReadWord(x.Key)); });
             grpBeltsOccupied.Where(x => plc.HasBitName(x.Key)).each(x => { _BitChgd(plc.ReadBit(x.Key)); });
+            grpBeltsState.Where(x => plc.HasBitName(x.Key)).each(x => { _BitChgd(plc.ReadBit(x.Key)); });
+            grpDvtsState.Where(x => plc.HasBitName(x.Key)).each(x => { _BitChgd(plc.ReadBit(x.Key)); });
         }
 
         internal void EventLinkSeltdBtnBgColorAndShow(Control panel) {
@@ -169,7 +169,7 @@ namespace Jaldavia.FORM {
             grpBitImages = ctrls.OfType<AskBitImage   >().Where(x => !x.AskName.empty(false)).groupList(x => AskPrefix +x.AskName);
             grpSts       = ctrls.OfType<AskState>().Where(x => !x.AskName.empty(false)).each(x => x.FullName(AskPrefix)).groupList(x => x.AskFullName);
             // Lamps with lamp type NULL are left out, so they never react to bit changes.
-            grpBitLPs    = ctrls.OfType<AskBit        >().Where(x => !x.AskNameLP.empty(false)).Where(x => x.AskLampType != AskBit.E_LampType.NULL).each(x => x.FullNameLP(AskPrefix)).groupList(x => x.AskFullNameLP);
+            grpBitLPs    = ctrls.OfType<AskBit        >().Where(x => !x.AskNameLP.empty(false)).Where(x => x.AskLampType != AskBit.LampType.None).each(x => x.FullNameLP(AskPrefix)).groupList(x => x.AskFullNameLP);
             grpBitSWs    = ctrls.OfType<AskBit        >().Where(x => !x.AskNameSW.empty(false)).each(x => x.FullNameSW(AskPrefix)).groupList(x => x.AskFullNameSW);
             grpBeltsOccupied = ctrls.OfType<AskBelt>().Where(x => !x.AskBitNameOccupied.empty(true)).each(x => x.FullNameOccupied(AskPrefix)).groupList(x => x.AskFullNameOccupied);
             grpBeltsState    = ctrls.OfType<AskBelt>().Where(x => !x.AskBitNameState.empty(true)).each(x => x.FullNameState(AskPrefix)).groupList(x => x.AskFullNameState);

@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Floware.Driver.Action;
 using Floware.LINQ;
-using Floware.Log;
 using Floware.PLC;
 using Floware.PLC.Model;
-using Floware.Properties;
 using Floware.Utils;
-using Floware.VIEW;
 using Jaldavia.Properties;
 using Jaldavia.VIEW;
-using Floware.Driver;
 using Floware.GUI;
 
 namespace Jaldavia.FORM
@@ -464,7 +459,7 @@ namespace Jaldavia.FORM
                 } else
                 {
                     double oldValue = wd.DoubleValue;
-                    AskNumpad anum = new AskNumpad() { AskOrgV = this.label1.Text, AskTitle = wd.Name };
+                    AskNumpad anum = new AskNumpad() { AskOrgV = wd.Value, AskTitle = wd.Name };
                     if (anum.ShowDialog() == DialogResult.OK)
                     {
                         string spat = anum.AskNewV;

@@ -1,0 +1,21 @@
+namespace Jaldavia.VIEW
+{
+    /// <summary>
+    /// Takes a new number in place of the original one; OK accepts it.
+    /// </summary>
+    public class AskNumpad : AskVirtualKB
+    {
+        /// <summary>
+        /// The original value, shown and offered for editing.
+        /// </summary>
+        public string AskOrgV
+        {
+            get { return AskText; }
+            set { AskText = value; AskValue = value; }
+        }
+
+        public string AskTitle { get { return Text; } set { Text = value; } }
+
+        public string AskNewV => AskValue;
+    }
+}
