@@ -6,13 +6,9 @@ namespace Jaldavia.VIEW
     public class AskNumpad : AskVirtualKB
     {
         /// <summary>
-        /// The original value, shown and offered for editing.
+        /// The original value, shown above the new one.
         /// </summary>
-        public string AskOrgV
-        {
-            get { return AskText; }
-            set { AskText = value; AskValue = value; }
-        }
+        public string AskOrgV { get { return AskText; } set { AskText = value; } }
 
         public string AskTitle { get { return Text; } set { Text = value; } }
 

@@ -12,6 +12,7 @@ namespace Jaldavia.VIEW
         public AskVirtualKB()
         {
             Controls.Add(tbValue);
+            ActiveControl = tbValue;
             Text = "Input";
         }
 
