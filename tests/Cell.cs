@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -119,22 +120,35 @@ namespace Tests
     }
 
     /// <summary>
-    /// Window work on a thread of its own, whose message loop is pumped while a test waits.
+    /// Window work on one thread of its own for the whole run (Mono's WinForms posts to the first
+    /// window thread), whose messages are pumped while a test waits.
     /// </summary>
     public static class Ui
     {
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action body)
         {
             ExceptionDispatchInfo error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            work.Add(() =>
             {
                 try { body(); }
                 catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
-                finally { Application.OpenForms.Cast<Form>().ToList().ForEach(x => x.Dispose()); }
+                finally
+                {
+                    Application.OpenForms.Cast<Form>().ToList().ForEach(x => x.Dispose());
+                    done.Set();
+                }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             error?.Throw();
         }
 
