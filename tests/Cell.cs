@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -65,15 +66,21 @@ namespace Tests
 
         public void Dispose() => Stop();
 
+        public static void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            Until(() => watch.ElapsedMilliseconds >= milliseconds, milliseconds + 1000);
+        }
+
         /// <summary>
         /// Waits for the condition, pumping this thread's window messages meanwhile.
         /// </summary>
-        public static void Until(Func<bool> condition, int milliseconds = 5000)
+        public static void Until(Func<bool> condition, int milliseconds = 5000, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0)
         {
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (watch.ElapsedMilliseconds > milliseconds) throw new TimeoutException("condition not met");
+                if (watch.ElapsedMilliseconds > milliseconds) throw new TimeoutException("not met: " + Path.GetFileName(file) + " line " + line);
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
@@ -105,8 +112,14 @@ namespace Tests
             return tcp.Read(tcp.ReadInt(4)).ReadBytesRest();
         }
 
-        public void Write(CatSubCmd subCmd, int count, byte code, int address, params byte[] data) =>
+        /// <summary>
+        /// Writes, then reads once, so that the write is done before anything else is asked.
+        /// </summary>
+        public void Write(CatSubCmd subCmd, int count, byte code, int address, params byte[] data)
+        {
             Send(new byte[] { (byte)CatCmd.WriteBlock, (byte)subCmd }, BitConverter.GetBytes((ushort)count), new[] { code }, Int(address), data);
+            Read(CatDevice.M, 0, 1);
+        }
 
         public void Bit(CatDevice device, int address, int bit, bool on) => Write(CatSubCmd.SetBitOn, 1, device.Code, address, (byte)bit, (byte)(on ? 1 : 0));
 
