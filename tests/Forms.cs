@@ -28,7 +28,7 @@ namespace Tests
         public readonly AskWord Code = new AskWord { AskName = "CODE", AskWordType = AskWord.AskType.Hex };
         public readonly AskState State = new AskState { AskName = "CODE" };
         public readonly AskBelt Belt = new AskBelt { AskBitNameOccupied = "OCC", AskBitNameState = "BELT" };
-        public readonly AskDiverter Diverter = new AskDiverter { AskBitNameState = "BELT" };
+        public readonly AskDiverter Diverter = new AskDiverter { AskBitNameState = "DVT" };
         public readonly AskBitImage Image = new AskBitImage { AskName = "IMG" };
         public readonly Panel Fill = new Panel { Dock = DockStyle.Fill };
 
@@ -50,6 +50,7 @@ namespace Tests
             bitsX.AddBitBlock(new CatBitBlock { Name = "P_G_OCC", Address = 200, BitIndex = 1 });
             bitsX.AddBitBlock(new CatBitBlock { Name = "P_G_BELT", Address = 200, BitIndex = 2 });
             bitsX.AddBitBlock(new CatBitBlock { Name = "PIMG", Address = 200, BitIndex = 3 });
+            bitsX.AddBitBlock(new CatBitBlock { Name = "P_G_DVT", Address = 200, BitIndex = 4 });
             var bitsY = new CatGroup { Device = CatDevice.Y, IsBit = true };
             bitsY.AddBitBlock(new CatBitBlock { Name = "P_G_SW", Address = 200, BitIndex = 0 });
             var wordsX = new CatGroup { Device = CatDevice.X };

@@ -92,6 +92,7 @@ namespace Tests
             Panel((form, context, client) =>
             {
                 client.Bit(CatDevice.X, 200, 2, true);
+                client.Bit(CatDevice.X, 200, 4, true);
                 Until(() => form.Belt.AskState && form.Diverter.AskState);
                 form.Belt.AskState = form.Diverter.AskState = form.Lamp.AskBitOn = false;
                 form.RefreshAll();
@@ -421,8 +422,8 @@ namespace Tests
                 Assert.Equal(form.Diverter.AskColorOutOfService, form.Diverter.BackColor);
                 client.Bit(CatDevice.X, 200, 2, true);
                 client.Bit(CatDevice.X, 200, 1, true);
-                Until(() => arrows.BackColor == form.Belt.AskColorFull);
-                Assert.Equal(form.Diverter.AskColorInService, form.Diverter.BackColor);
+                client.Bit(CatDevice.X, 200, 4, true);
+                Until(() => arrows.BackColor == form.Belt.AskColorFull && form.Diverter.BackColor == form.Diverter.AskColorInService);
             });
         }
 
