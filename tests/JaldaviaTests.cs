@@ -238,9 +238,8 @@ namespace Tests
                 io.tbName.Text = "X_IN !X_IN &X";
                 io.bQuery.PerformClick();
                 Assert.Empty(Names(io));
-                io.chkBit.Checked = false;
                 io.tbName.Text = "_";
-                io.bQuery.PerformClick();
+                io.chkBit.Checked = false;
                 Assert.Equal(new[] { "X_COUNT", "Y_SPEED", "Y_TEXT" }, Names(io));
             });
         }

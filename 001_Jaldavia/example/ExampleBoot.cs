@@ -24,7 +24,6 @@ namespace JaldaviaExample
             askTopPlc.AskName = "PLC";
             askTopPlc.AskStateModels.Add(new StateModel { ValueDisplay = "COMM", BackColor = Color.Lime, Value = "1" });
             askTopPlc.AskStateModels.Add(new StateModel { ValueDisplay = "NOT_COMM", BackColor = Color.LightGray, Value = "0" });
-            AskBottomBExit.Click += (sender, e) => CloseConfirm();
         }
 
         protected override void OnLoad(EventArgs e)

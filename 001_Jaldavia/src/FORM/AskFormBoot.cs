@@ -35,6 +35,7 @@ namespace Jaldavia.FORM
         public AskFormBoot()
         {
             InitializeComponent();
+            AskBottomBExit.Click += (sender, e) => CloseConfirm();
         }
 
         protected override void OnLoad(EventArgs e)

@@ -217,6 +217,7 @@ namespace Jaldavia.FORM
             this.chkWord.Size = new System.Drawing.Size(59, 16);
             this.chkWord.TabIndex = 2;
             this.chkWord.Text = "WORD";
+            this.chkWord.CheckedChanged += new System.EventHandler(this.chkWord_CheckedChanged);
             // 
             // chkBit
             // 
@@ -228,6 +229,7 @@ namespace Jaldavia.FORM
             this.chkBit.Size = new System.Drawing.Size(43, 16);
             this.chkBit.TabIndex = 1;
             this.chkBit.Text = "BIT";
+            this.chkBit.CheckedChanged += new System.EventHandler(this.chkBit_CheckedChanged);
             // 
             // label1
             // 
