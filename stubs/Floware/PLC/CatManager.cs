@@ -16,6 +16,7 @@ namespace Floware.PLC.CAT
 {
     public class CatManager : FpcManager
     {
+        const int PollInterval = 50;
         static readonly Logger logger = Logger.GetLogger();
 
         List<CatGroup> groups = new List<CatGroup>();
@@ -26,7 +27,6 @@ namespace Floware.PLC.CAT
 
         public string Host { get; set; } = "localhost";
         public int Port { get; set; } = 12004;
-        public int PollInterval { get; set; } = 50;
 
         string Id => "{0}:{1}".format(Host, Port);
 
