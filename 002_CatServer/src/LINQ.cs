@@ -63,7 +63,7 @@ namespace CatServer
         public static int intOf(this uint source) => (int)source;
         public static void cp2Map(this byte[] source, byte[] map, int wddr)
         {
-            lock (source)
+            lock (map)
                 Array.Copy(source, 0, map, wddr * 2, source.Length);
         }
 

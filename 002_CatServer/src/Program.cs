@@ -222,19 +222,22 @@ namespace CatServer
         private void WriteBit(string name, byte[] map, int wddr, byte bitIdx, bool biton)
         {
             logger.I("{0}{1:d4}.{2:X} {3}", name, wddr, bitIdx, biton ? "ON" : "OFF");
-            if (biton)
+            lock (map)
             {
-                if (bitIdx < 8)
-                    map[wddr * 2] |= ONs[bitIdx];
+                if (biton)
+                {
+                    if (bitIdx < 8)
+                        map[wddr * 2] |= ONs[bitIdx];
+                    else
+                        map[wddr * 2 + 1] |= ONs[bitIdx];
+                }
                 else
-                    map[wddr * 2 + 1] |= ONs[bitIdx];
-            }
-            else
-            {
-                if (bitIdx < 8)
-                    map[wddr * 2] &= OFFs[bitIdx];
-                else
-                    map[wddr * 2 + 1] &= OFFs[bitIdx];
+                {
+                    if (bitIdx < 8)
+                        map[wddr * 2] &= OFFs[bitIdx];
+                    else
+                        map[wddr * 2 + 1] &= OFFs[bitIdx];
+                }
             }
         }
     }
