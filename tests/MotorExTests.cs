@@ -95,12 +95,12 @@ namespace Tests
                 client.Word(CatDevice.X, W + 6, 0x34, 0x12);
                 client.Word(CatDevice.Y, W + 9, BitConverter.GetBytes(4200));
                 client.Write(CatSubCmd.SetWordOnBit, 1, CatDevice.Y.Code, W + 12, 0, 8);
-                Until(() => Get<AskWord>(form, "askCP").AskValue == "123.4");
+                Until(() => Get<AskWord>(form, "askWord1").AskValue == "0x1234");
+                Assert.Equal("123.4", Get<AskWord>(form, "askCP").AskValue);
                 Assert.Equal("-25.0", Get<AskWord>(form, "askCV").AskValue);
                 Assert.Equal("-37", Get<AskWord>(form, "askWord32").AskValue);
-                Assert.Equal("0x1234", Get<AskWord>(form, "askWord1").AskValue);
-                Until(() => Get<AskWord>(form, "askWord38").AskValue == "42.0");
-                Assert.Equal("8", Get<AskWord>(form, "askWord33").AskValue);
+                Until(() => Get<AskWord>(form, "askWord33").AskValue == "8");
+                Assert.Equal("42.0", Get<AskWord>(form, "askWord38").AskValue);
             });
         }
 
@@ -243,12 +243,14 @@ namespace Tests
             {
                 client.Word(CatDevice.X, W + 1, BitConverter.GetBytes(777000));
                 client.Word(CatDevice.X, W + 6, 9, 0);
+                Until(() => form.CurrPos == "7770.0");
                 client.Bit(CatDevice.X, W, (int)MotorBitX.SET_POINT_ACK, true);
                 Until(() => Logged("S1_SET_POINT_ACK ON") && Logged("S1_ERR_CODE 9") && Logged("cp:7770.0"));
                 Assert.False(Logged("S1_CURR_POS"));
                 Get<Button>(form, "bQuickstop").PerformClick();
                 Until(() => Logged(">>>>>>>> Y0023 S1_PP_SPD"));
             });
+            Assert.Equal(new[] { "S1_CURR_POS", "S1_CURR_SPD" }, CatUtils.MotWordXFas(1, null).Where(x => x.NoLoG).Select(x => x.Name));
         }
     }
 }

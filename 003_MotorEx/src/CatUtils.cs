@@ -98,9 +98,9 @@ namespace MotorEx
 
             mpos.ForEach(x => x.SlaveNo = slNo);
             mpos.ForEach(x => x.IsWatch = true);
-            // The third entry here is ERR_CODE, not torque, so in this layout the error code is
-            // also marked NoLoG.
-            mpos[0].NoLoG = mpos[1].NoLoG = mpos[2].NoLoG = true;
+            // Only position and speed are marked NoLoG; the third entry here is ERR_CODE, not
+            // torque, and its changes are logged as in MotWordX.
+            mpos[0].NoLoG = mpos[1].NoLoG = true;
             return mpos;
         }
 
