@@ -326,6 +326,10 @@ namespace Tests
         {
             Panel((form, context, client) =>
             {
+                var label = Ui.Field<Label>(form.Long, "label1");
+                bool offThread = false;
+                label.BackColorChanged += (sender, e) => offThread |= form.Long.InvokeRequired;
+                form.Long.Height = 60;
                 Ui.Press(form.Long);
                 Pump(500);
                 Ui.Release(form.Long);
@@ -334,6 +338,9 @@ namespace Tests
                 Ui.Press(form.Long);
                 Until(() => client.IsOn(CatDevice.Y, 200, 0));
                 Ui.Release(form.Long);
+                Until(() => label.BackColor == form.Long.AskColorBitOff);
+                Assert.Equal(new Point(5, 5), label.Location);
+                Assert.False(offThread);
             });
         }
 
@@ -469,6 +476,9 @@ namespace Tests
                 bank.AskShelfClick += x => clicked = x;
                 Ui.Call(bank, "OnCellClick", new DataGridViewCellEventArgs(2, 1));
                 Assert.Equal("A", clicked);
+                bank.AskCountBay = 4;
+                Ui.Call(bank, "OnCellClick", new DataGridViewCellEventArgs(2, 1));
+                Assert.Equal("A", clicked);
 
                 var host = new Form();
                 var slots = new AskSlotMap { AskSlotCount = 5, Height = 100 };
@@ -483,6 +493,9 @@ namespace Tests
                 Assert.Equal(5, slot);
                 slots.AskSlotTop = true;
                 Assert.Equal("W2", grid[0, 1].Value);
+                slots.AskSlotCount = 6;
+                slots.AskText(6, "W6");
+                Assert.Equal("W6", grid[0, 5].Value);
             });
         }
 

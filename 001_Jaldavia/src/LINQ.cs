@@ -68,8 +68,8 @@ namespace Jaldavia
 			var grid = dataGrid;
 			var gridName = grid.Name.ToString();
 			// Assumes the grid name has a three-character prefix; with a name "dgvOrders" the
-			// suffix is "Orders". Names shorter than three characters throw here, outside the try.
-			var suffix = gridName.Substring(3, gridName.Length - 3);
+			// suffix is "Orders". Names shorter than three characters give no suffix.
+			var suffix = gridName.Length < 3 ? string.Empty : gridName.Substring(3, gridName.Length - 3);
 			try
 			{
 				forms.SaveFileDialog dlg = new forms.SaveFileDialog();

@@ -154,9 +154,9 @@ namespace Jaldavia.BIT
 
         private void AskBit_Resize(object sender, EventArgs e)
         {
-            // A resize resets the label base to (10,10) and sets the label to the full height
-            // minus 10.
-            lblLoc = new Point(10, 10);
+            // A resize sets the label to the full height minus 10 and moves the label base to its
+            // new bottom edge.
+            lblLoc = new Point(label1.Location.X, label1.Location.Y + Height - 10);
             label1.Size = new Size(10, Height - 10);
         }
 
@@ -298,10 +298,11 @@ namespace Jaldavia.BIT
                         int count = 20;
                         for (int i = 0; i < count; i++)
                         {
-                            // A false result from Wait is read as a timeout, meaning the button is
-                            // still held. Each step grows the label, e.g. with height 40 step 5
-                            // gives 40/20*5 = 10 px.
-                            if (!LockUtils.Wait(100, this))
+                            // A false result from Wait while pressed is still set is read as a
+                            // timeout, meaning the button is still held; a release that came while
+                            // this thread was not waiting cancels too. Each step grows the label,
+                            // e.g. with height 40 step 5 gives 40/20*5 = 10 px.
+                            if (!LockUtils.Wait(100, this) && pressed)
                             {
                                 // The write fires only on the last step, i = 19, so it needs the
                                 // full hold. The label is then put back to its starting height and
@@ -323,11 +324,10 @@ namespace Jaldavia.BIT
                         }
 
                         // With no lamp tag there is no feedback signal to repaint the lamp, so it
-                        // is set here. This assignment runs on the pool thread, not through
-                        // invoke.
+                        // is set here, through invoke on the control's thread.
                         if (OnlySwitch)
                         {
-                            LampColor = SensorA ? AskColorBitOff : AskColorBitOn;
+                            this.invoke(LongBtnChgLblHeight, height, SensorA ? AskColorBitOff : AskColorBitOn);
                         }
                     });
                     break;

@@ -70,8 +70,8 @@ namespace Jaldavia.EQP
         }
 
         /// <summary>
-        /// At run time the rows are built once, in OnCreateControl, and keep their height after a
-        /// resize. Only the designer rebuilds on resize.
+        /// At run time the rows are built in OnCreateControl, and again only for a new slot count,
+        /// and keep their height after a resize. Only the designer rebuilds on resize.
         /// </summary>
         protected override void OnSizeChanged(EventArgs e)
         {
@@ -97,12 +97,12 @@ namespace Jaldavia.EQP
         public int AskSlotCount
         {
             get { return slotCount; }
-            // Outside design mode the grid is not rebuilt here. The new count is used by the next
-            // DrawSlotMap.
+            // The grid is rebuilt here once it exists, in the designer or at run time; before
+            // that, OnCreateControl builds it with the new count.
             set
             {
                 slotCount = value;
-                if (this.DesignMode)
+                if (this.DesignMode || this.Created)
                     DrawSlotMap();
             }
         }

@@ -135,9 +135,11 @@ namespace Jaldavia.FORM {
         /// changed; only names the controller knows are read.
         /// </summary>
         protected void AskRefresh() {
+            // A form without a controller has nothing to push.
+            if(plc == null) return;
             ToolTipMake();
             // grpBitImages is null until GrpChild runs, so this must not be called before
-            // AfterPropertiesSet; plc must also be set.
+            // AfterPropertiesSet.
             grpBitLPs.Where(x => plc.HasBitName(x.Key)).each(x => { _BitChgd(plc.ReadBit(x.Key)); });
             grpBitImages.Where(x => plc.HasBitName(x.Key)).each(x => { _BitChgd(plc.ReadBit(x.Key)); });
             grpWds.Where(x => plc.HasWordName(x.Key)).each(x=>{_WordChgd(plc.ReadWord(x.Key));});

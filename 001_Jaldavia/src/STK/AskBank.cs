@@ -182,9 +182,9 @@ namespace Jaldavia.STK {
 				// AskLevelTop false, row 0 is level 10. With 10 bays and AskBayRight true, column
 				// 0 is bay 10. The same mapping is repeated in OnCellClick,
 				// OnCellMouseDoubleClick, DrawShelfs and GetCellID, so all of them must change
-				// together.
-				int level = AskLevelTop ? e.RowIndex + 1 : countLevel - e.RowIndex;
-				int bay = AskBayRight ? countBay - e.ColumnIndex : e.ColumnIndex + 1;
+				// together. The counts are the grid's own, as DrawShelfs last built it.
+				int level = AskLevelTop ? e.RowIndex + 1 : RowCount - e.RowIndex;
+				int bay = AskBayRight ? ColumnCount - e.ColumnIndex : e.ColumnIndex + 1;
 
 				// This throws KeyNotFoundException if the grid has cells but DrawShelfs has not
 				// filled bayLevels for them. Rows and columns only come from DrawShelfs, so the
@@ -274,8 +274,8 @@ namespace Jaldavia.STK {
 		protected override void OnCellClick(DataGridViewCellEventArgs e) {
 			base.OnCellClick(e);
 
-			int bay = AskBayRight ? countBay - e.ColumnIndex : e.ColumnIndex + 1;
-			int level = AskLevelTop ? e.RowIndex + 1 : countLevel - e.RowIndex;
+			int bay = AskBayRight ? ColumnCount - e.ColumnIndex : e.ColumnIndex + 1;
+			int level = AskLevelTop ? e.RowIndex + 1 : RowCount - e.RowIndex;
 
 			AskClicked = bayLevels[bay][level].Id;
 			if (AskShelfClick != null)
@@ -286,8 +286,8 @@ namespace Jaldavia.STK {
 		protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e) {
 			base.OnCellMouseDoubleClick(e);
 
-			int bay = AskBayRight ? countBay - e.ColumnIndex : e.ColumnIndex + 1;
-			int level = AskLevelTop ? e.RowIndex + 1 : countLevel - e.RowIndex;
+			int bay = AskBayRight ? ColumnCount - e.ColumnIndex : e.ColumnIndex + 1;
+			int level = AskLevelTop ? e.RowIndex + 1 : RowCount - e.RowIndex;
 
 			AskClicked = bayLevels[bay][level].Id;
 			if (AskShelfDoubleClick != null)
@@ -373,8 +373,8 @@ namespace Jaldavia.STK {
 				// This is the inverse of the index-to-shelf mapping. With 10 bays and AskBayRight
 				// true, bay 10 is column 0. The lookup guard above keeps both indexes inside the
 				// grid.
-				int colIdx = AskBayRight ? countBay - bay : bay - 1;
-				int rowIdx = AskLevelTop ? level - 1 : countLevel - level;
+				int colIdx = AskBayRight ? ColumnCount - bay : bay - 1;
+				int rowIdx = AskLevelTop ? level - 1 : RowCount - level;
 				// The stored Id is updated even when labels are hidden, so clicks report the new
 				// id.
 				this[colIdx, rowIdx].Value = labelShow ? id : EMPTY_ID;
@@ -422,8 +422,8 @@ namespace Jaldavia.STK {
 		}
 
 		void ChangeColor(AskShelf shelf) {
-			int rowIdx = AskLevelTop ? shelf.Level - 1 : countLevel - shelf.Level;
-			int colIdx = AskBayRight ? countBay - shelf.Bay : shelf.Bay - 1;
+			int rowIdx = AskLevelTop ? shelf.Level - 1 : RowCount - shelf.Level;
+			int colIdx = AskBayRight ? ColumnCount - shelf.Bay : shelf.Bay - 1;
 			DataGridViewCell cell = this[colIdx, rowIdx];
 			cell.Style.ForeColor = AskColorText;
 			if (shelf.Used) {
@@ -441,8 +441,8 @@ namespace Jaldavia.STK {
 		}
 
 		void ChangeColor(AskShelf shelf, Color customColor) {
-			int rowIdx = AskLevelTop ? shelf.Level - 1 : countLevel - shelf.Level;
-			int colIdx = AskBayRight ? countBay - shelf.Bay : shelf.Bay - 1;
+			int rowIdx = AskLevelTop ? shelf.Level - 1 : RowCount - shelf.Level;
+			int colIdx = AskBayRight ? ColumnCount - shelf.Bay : shelf.Bay - 1;
 			DataGridViewCell cell = this[colIdx, rowIdx];
 			cell.Style.ForeColor = AskColorText;
 			if (shelf.Used) {
@@ -460,8 +460,8 @@ namespace Jaldavia.STK {
 		}
 
 		public string GetCellID(int colIdx, int rowIdx) {
-			int level = AskLevelTop ? rowIdx + 1 : countLevel - rowIdx;
-			int bay = AskBayRight ? countBay - colIdx : colIdx + 1;
+			int level = AskLevelTop ? rowIdx + 1 : RowCount - rowIdx;
+			int bay = AskBayRight ? ColumnCount - colIdx : colIdx + 1;
 
 			if (bayLevels.ContainsKey(bay) && bayLevels[bay].ContainsKey(level)) {
 				return bayLevels[bay][level].Id;
