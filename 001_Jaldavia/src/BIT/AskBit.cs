@@ -156,8 +156,8 @@ namespace Jaldavia.BIT
         {
             // A resize sets the label to the full height minus 10 and moves the label base to its
             // new bottom edge.
-            lblLoc = new Point(label1.Location.X, label1.Location.Y + Height - 10);
             label1.Size = new Size(10, Height - 10);
+            lblLoc = new Point(label1.Location.X, label1.Location.Y + label1.Height);
         }
 
         private bool SensorA { get { return AskSensorType == SensorType.A; } }
