@@ -68,10 +68,10 @@ namespace Jaldavia.FORM {
             if(plc != null) FpcLink();
             if(!IsHandleCreated) this.CreateHandle();
             GrpChild();
-            this.children().OfType<TabControl>().each(x => x.SelectedIndexChanged += new EventHandler(x_SelectedIndexChanged));
+            this.children().OfType<TabControl>().each(x => x.SelectedIndexChanged += new EventHandler(TabControl_SelectedIndexChanged));
         }
 
-        private void x_SelectedIndexChanged(object sender, EventArgs e) { AskRefresh(); }
+        private void TabControl_SelectedIndexChanged(object sender, EventArgs e) { AskRefresh(); }
 
         private void FpcLink() {
             plc.OnBitChanged       += new Action<BitBlock>       (_BitChgd);
@@ -91,7 +91,7 @@ namespace Jaldavia.FORM {
             plc.OnWriteComplete -= new Action<Block>(OnAskBlockWrite);
 
             grpBitSWs.SelectMany(x => x.Value).each(x => x.OnAskWriteBit  -= new Action<String, bool, bool>(AskWriteBit));
-            grpWds.SelectMany(x => x.Value).Where(x => x.AskWriteable).each(x => x.OnAskWriteWord -= new Action<String, String, bool>(AskWriteWord));;
+            grpWds.SelectMany(x => x.Value).Where(x => x.AskWriteable).each(x => x.OnAskWriteWord -= new Action<String, String, bool>(AskWriteWord));
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Jaldavia.FORM {
             // grouped.
             grpBitImages = ctrls.OfType<AskBitImage   >().Where(x => !x.AskName.empty(false)).groupList(x => AskPrefix +x.AskName);
             grpSts       = ctrls.OfType<AskState>().Where(x => !x.AskName.empty(false)).each(x => x.FullName(AskPrefix)).groupList(x => x.AskFullName);
-            // Lamps with lamp type NULL are left out, so they never react to bit changes.
+            // Lamps with lamp type None are left out, so they never react to bit changes.
             grpBitLPs    = ctrls.OfType<AskBit        >().Where(x => !x.AskNameLP.empty(false)).Where(x => x.AskLampType != AskBit.LampType.None).each(x => x.FullNameLP(AskPrefix)).groupList(x => x.AskFullNameLP);
             grpBitSWs    = ctrls.OfType<AskBit        >().Where(x => !x.AskNameSW.empty(false)).each(x => x.FullNameSW(AskPrefix)).groupList(x => x.AskFullNameSW);
             grpBeltsOccupied = ctrls.OfType<AskBelt>().Where(x => !x.AskBitNameOccupied.empty(true)).each(x => x.FullNameOccupied(AskPrefix)).groupList(x => x.AskFullNameOccupied);
@@ -182,9 +182,9 @@ namespace Jaldavia.FORM {
             // Each write handler is removed before it is added, so running GrpChild again leaves
             // exactly one subscription per switch or writeable word instead of sending duplicate
             // writes.
-            grpBitSWs.SelectMany(x => x.Value).ToList().each(x => x.OnAskWriteBit  -= new Action<String, bool, bool>   (AskWriteBit)).each(x => x.OnAskWriteBit += new Action<String, bool, bool>(AskWriteBit));;
+            grpBitSWs.SelectMany(x => x.Value).ToList().each(x => x.OnAskWriteBit  -= new Action<String, bool, bool>   (AskWriteBit)).each(x => x.OnAskWriteBit += new Action<String, bool, bool>(AskWriteBit));
             // Only writeable words get a write handler; read-only words only receive updates.
-            grpWds.SelectMany(x => x.Value).Where(x => x.AskWriteable).ToList().each(x => x.OnAskWriteWord -= new Action<String, String, bool>(AskWriteWord)).each(x => x.OnAskWriteWord += new Action<String, String, bool>(AskWriteWord));;
+            grpWds.SelectMany(x => x.Value).Where(x => x.AskWriteable).ToList().each(x => x.OnAskWriteWord -= new Action<String, String, bool>(AskWriteWord)).each(x => x.OnAskWriteWord += new Action<String, String, bool>(AskWriteWord));
         }
 
         /// <summary>
@@ -416,8 +416,8 @@ namespace Jaldavia.FORM {
             ToolTipMake();
             OnAskCommPLC(id, true);
         }
-        private void _NotComm(String comm) {
-            OnAskCommPLC(comm, false);
+        private void _NotComm(String id) {
+            OnAskCommPLC(id, false);
         }
         protected virtual void OnAskCommPLC(String id, bool comm) { }
         protected virtual void OnAskBitChgd (BitBlock  block) { }
