@@ -45,7 +45,7 @@ namespace Jaldavia.BIT
 
                     if (bmp != null && pb1 != null)
                     {
-                        pb1.Image = (Image)bmp;
+                        pb1.Image = bmp;
                         // Enabled acts as the on state: false shows the image dimmed as off, and
                         // AskChgdBit sets it on. A new image always starts off.
                         pb1.Enabled = false;

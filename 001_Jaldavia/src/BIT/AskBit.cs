@@ -108,7 +108,7 @@ namespace Jaldavia.BIT
                 // An empty name leaves the current image in place instead of clearing it.
                 if (!value.empty())
                 {
-                    Image = (Image)LINQ.resourceBitmap(value);
+                    Image = LINQ.resourceBitmap(value);
                 }
             }
         }
@@ -279,7 +279,7 @@ namespace Jaldavia.BIT
             {
                 case BitType.Normal:
                 case BitType.Blink:
-                    OnAskWriteBit(AskFullNameSW, SensorA ? true : false, AskFaked);
+                    OnAskWriteBit(AskFullNameSW, SensorA, AskFaked);
                     break;
                 case BitType.Toggle:
                     // Toggle writes the opposite of what the lamp now shows, so the lamp colour
@@ -387,7 +387,7 @@ namespace Jaldavia.BIT
                         case BitType.Blink:
                             // Normal and Blink behave as momentary buttons: true on press, false
                             // on release, swapped for sensor B.
-                            OnAskWriteBit(AskFullNameSW, SensorA ? false : true, AskFaked);
+                            OnAskWriteBit(AskFullNameSW, !SensorA, AskFaked);
                             break;
                         default:
                             break;

@@ -32,7 +32,7 @@ namespace Jaldavia.EXT
       this.Size = new Size(80, 60);
     }
 
-    [Category("ASK")]
+    [Category(CAT_ASK)]
     [System.ComponentModel.DefaultValue("")]
     public string AskImage
     {
@@ -43,7 +43,7 @@ namespace Jaldavia.EXT
 
         // The image is replaced only for a non-empty name; setting an empty name keeps whatever
         // image was already shown.
-        if (!value.empty()) Image = (Image)LINQ.resourceBitmap(value);
+        if (!value.empty()) Image = LINQ.resourceBitmap(value);
       }
     }
     

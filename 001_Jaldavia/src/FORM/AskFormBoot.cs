@@ -19,7 +19,7 @@ namespace Jaldavia.FORM
         /// Designer action rather than a stored setting: the getter always reports false, and any
         /// assignment, true or false, runs FillDefState. At run time that call returns at once.
         /// </summary>
-        [System.ComponentModel.Category("ASK")]
+        [System.ComponentModel.Category(CAT_ASK)]
         public bool AskMakeDefaultStates
         {
             get { return false; }
@@ -139,7 +139,7 @@ namespace Jaldavia.FORM
         protected void CloseConfirm()
         {
             // Closes only on OK; Cancel leaves the form open.
-            if(MessageBox.Show($"Exit?", "Close", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            if(MessageBox.Show("Exit?", "Close", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 this.Close();
             }
