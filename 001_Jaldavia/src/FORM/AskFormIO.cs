@@ -16,11 +16,11 @@ namespace Jaldavia.FORM
     public partial class AskFormIO : AskForm
     {
         /// <summary>
-        /// dddsp maps a block name to its index in lldsp, which backs the virtual grid row for row,
-        /// so the two are always rebuilt together.
+        /// dspRows maps a block name to its index in dspBlocks, which backs the virtual grid row
+        /// for row, so the two are always rebuilt together.
         /// </summary>
-        Dictionary<string, int> dddsp = new Dictionary<string, int>(1024);
-        List<Block> lldsp = new List<Block>(1024);
+        Dictionary<string, int> dspRows = new Dictionary<string, int>(1024);
+        List<Block> dspBlocks = new List<Block>(1024);
         bool dspChgd = false;
 
 
@@ -52,7 +52,7 @@ namespace Jaldavia.FORM
         }
         private void dg1_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            Block block = lldsp[e.RowIndex];
+            Block block = dspBlocks[e.RowIndex];
             switch (e.ColumnIndex)
             {
                 case 0:
@@ -96,9 +96,9 @@ namespace Jaldavia.FORM
 
         bool DspCurrRow(int row)
         {
-            int fir = dg1.FirstDisplayedScrollingRowIndex;
+            int first = dg1.FirstDisplayedScrollingRowIndex;
             int cnt = dg1.DisplayedRowCount(true);
-            return row.RangeCheck(fir, fir + cnt);
+            return row.RangeCheck(first, first + cnt);
         }
 
         protected override void OnAskWordChgd(WordBlock block)
@@ -110,16 +110,16 @@ namespace Jaldavia.FORM
             {
                 return;
             }
-            if (lldsp.Count < 1)
+            if (dspBlocks.Count < 1)
             {
                 return;
             }
             // all view
-            if (!dddsp.ContainsKey(block.Name))
+            if (!dspRows.ContainsKey(block.Name))
             {
                 return;
             }
-            int rowIdx = dddsp[block.Name];
+            int rowIdx = dspRows[block.Name];
             // Only rows currently on screen are redrawn here, and off-screen rows are skipped.
             if (!DspCurrRow(rowIdx))
             {
@@ -128,7 +128,7 @@ namespace Jaldavia.FORM
 
             // The list entry changes before UpdateCellValue, which makes the grid call
             // CellValueNeeded again for that cell.
-            lldsp[dddsp[block.Name]].Value = block.Value;
+            dspBlocks[rowIdx].Value = block.Value;
             dg1.UpdateCellValue(2, rowIdx);
             dg1.UpdateCellValue(3, rowIdx);
             dg1.UpdateCellValue(4, rowIdx);
@@ -144,16 +144,16 @@ namespace Jaldavia.FORM
             }
 
             // all view
-            if (!dddsp.ContainsKey(block.Name))
+            if (!dspRows.ContainsKey(block.Name))
             {
                 return;
             }
-            int rowIdx = dddsp[block.Name];
+            int rowIdx = dspRows[block.Name];
             if (!DspCurrRow(rowIdx))
             {
                 return;
             }
-            (lldsp[dddsp[block.Name]] as BitBlock).IsBitOn = block.IsBitOn;
+            (dspBlocks[rowIdx] as BitBlock).IsBitOn = block.IsBitOn;
             // Bits redraw columns 2 to 4, while words redraw 2 to 6.
             dg1.UpdateCellValue(2, rowIdx);
             dg1.UpdateCellValue(3, rowIdx);
@@ -168,17 +168,17 @@ namespace Jaldavia.FORM
                 return;
             }
             // Rows are zeroed before the lists are cleared so the virtual grid never asks for an
-            // index lldsp no longer holds.
+            // index dspBlocks no longer holds.
             dg1.RowCount = 0;
-            lldsp.Clear();
-            dddsp.Clear();
+            dspBlocks.Clear();
+            dspRows.Clear();
 
             string name = tbName.Text.Trim().ToUpper();
             if (chkBit.Checked)
             {
                 if (name.empty())
                 {
-                    lldsp.AddRange(plc.AddedBits);
+                    dspBlocks.AddRange(plc.AddedBits);
                 }
                 else
                 {
@@ -187,11 +187,11 @@ namespace Jaldavia.FORM
                     // matches, so a query of only "!" or "&" terms lists nothing. Example: "MOTOR
                     // PUMP !SPARE &A1" lists names containing MOTOR or PUMP and A1 but not SPARE.
                     string[] qrys = name.Split(' ');
-                    List<Block> ll = new List<Block>(512);
+                    List<Block> candidates = new List<Block>(512);
                     // 검색어 3개일 경우 3개의 리스트를 merge해서 mix해서 중복제거하는 방식
-                    ll.AddRange(plc.AddedBits);
-                    List<Block> hh = new List<Block>(512);
-                    List<string> notCond = new List<string>();
+                    candidates.AddRange(plc.AddedBits);
+                    List<Block> hits = new List<Block>(512);
+                    List<string> andCond = new List<string>();
                     foreach (string qry in qrys)
                     {
                         if (qry.empty(true))
@@ -203,37 +203,34 @@ namespace Jaldavia.FORM
                         if (qry.StartsWith("!"))
                         {
                             // exList
-                            ll = ll.Where(x => !x.Name.ToUpper().Contains(qry.Substring(1).ToUpper())).ToList();
+                            candidates = candidates.Where(x => !x.Name.ToUpper().Contains(qry.Substring(1).ToUpper())).ToList();
                         }
                         else if (qry.StartsWith("&"))
                         {
                             //문자열을 정제해서 리스트로 구성해서 마지막 join 시 where 조건으로 호출
-                            notCond.Add(qry.Substring(1).ToUpper());
+                            andCond.Add(qry.Substring(1).ToUpper());
                             
                         }
                         else
                         {
-                            var l0 = ll.Where(x => x.Name.ToUpper().Contains(qry.ToUpper())).ToList();
-                            hh.AddRange(l0);
+                            hits.AddRange(candidates.Where(x => x.Name.ToUpper().Contains(qry.ToUpper())));
                         }
 
                     }
                     
-                    var hh_distinct = hh.Distinct();
-
-                    // Joining back on Name keeps only blocks still in ll, so a "!" term drops a
-                    // name even when a plain term earlier in the text matched it. Distinct then
+                    // Joining back on Name keeps only blocks still in candidates, so a "!" term drops
+                    // a name even when a plain term earlier in the text matched it. Distinct then
                     // removes repeats from names that matched several plain terms.
-                    var foo = ll.Join(hh_distinct,
+                    var matched = candidates.Join(hits.Distinct(),
                         a => a.Name,
                         b => b.Name,
                         (a, b) => a).Distinct();
-                    foreach(string term in notCond)
+                    foreach(string term in andCond)
                     {
-                        foo = foo.Where(x => x.Name.ToUpper().Contains(term.ToUpper())).ToList();
+                        matched = matched.Where(x => x.Name.ToUpper().Contains(term.ToUpper())).ToList();
                     }
 
-                    lldsp.AddRange(foo);
+                    dspBlocks.AddRange(matched);
                 }
             }
 
@@ -241,17 +238,17 @@ namespace Jaldavia.FORM
             {
                 if (name.empty())
                 {
-                    lldsp.AddRange(plc.AddedWords);
+                    dspBlocks.AddRange(plc.AddedWords);
                 }
                 else
                 {
                     // Same query rules as the bit branch above.
                     string[] qrys = name.Split(' ');
                     // 검색어 3개일 경우 3개의 리스트를 merge해서 mix해서 중복제거하는 방식
-                    List<Block> ll = new List<Block>(512);
-                    ll.AddRange(plc.AddedWords);
-                    List<Block> hh = new List<Block>(512);
-                    List<string> notCond = new List<string>();
+                    List<Block> candidates = new List<Block>(512);
+                    candidates.AddRange(plc.AddedWords);
+                    List<Block> hits = new List<Block>(512);
+                    List<string> andCond = new List<string>();
                     foreach (string qry in qrys)
                     {
                         
@@ -262,50 +259,48 @@ namespace Jaldavia.FORM
                         if (qry.StartsWith("!"))
                         {
                             // exList
-                            ll = ll.Where(x => !x.Name.ToUpper().Contains(qry.Substring(1).ToUpper())).ToList();
+                            candidates = candidates.Where(x => !x.Name.ToUpper().Contains(qry.Substring(1).ToUpper())).ToList();
                         }
                         else if (qry.StartsWith("&"))
                         {
                             //문자열을 정제해서 리스트로 구성해서 마지막 join 시 where 조건으로 호출
-                            notCond.Add(qry.Substring(1).ToUpper());
+                            andCond.Add(qry.Substring(1).ToUpper());
 
                         }
                         else
                         {
-                            var l0 = ll.Where(x => x.Name.ToUpper().Contains(qry.ToUpper())).ToList();
-                            hh.AddRange(l0);
+                            hits.AddRange(candidates.Where(x => x.Name.ToUpper().Contains(qry.ToUpper())));
                         }
 
                     }
                     
-                    var hh_distinct = hh.Distinct();
-
-                    var foo = ll.Join(hh_distinct,
+                    var matched = candidates.Join(hits.Distinct(),
                         a => a.Name,
                         b => b.Name,
                         (a, b) => a).Distinct();
-                    foreach (string term in notCond)
+                    foreach (string term in andCond)
                     {
-                        foo = foo.Where(x => x.Name.ToUpper().Contains(term.ToUpper())).ToList();
+                        matched = matched.Where(x => x.Name.ToUpper().Contains(term.ToUpper())).ToList();
                     }
 
-                    lldsp.AddRange(foo);
+                    dspBlocks.AddRange(matched);
 
 
                 }
             }
 
             // Default order is Name ascending, and bRefresh_Click sets the header glyph to match.
-            lldsp = lldsp.OrderBy(x => x.Name).ToList();
+            dspBlocks = dspBlocks.OrderBy(x => x.Name).ToList();
 
-            for (int i = 0; i < lldsp.Count; i++)
+            for (int i = 0; i < dspBlocks.Count; i++)
             {
                 // Names must be unique across the listed bits and words, because Dictionary.Add
                 // throws on a repeated key.
-                dddsp.Add(lldsp[i].Name, i);
+                dspRows.Add(dspBlocks[i].Name, i);
             }
-            // Set last so the grid requests cell values only after lldsp and dddsp are rebuilt.
-            dg1.RowCount = lldsp.Count;
+            // Set last so the grid requests cell values only after dspBlocks and dspRows are
+            // rebuilt.
+            dg1.RowCount = dspBlocks.Count;
         }
 
         private void chkBit_CheckedChanged(object sender, EventArgs e)
@@ -359,58 +354,56 @@ namespace Jaldavia.FORM
         {
             // As in DspGrid, rows are zeroed before clearing the lists the grid reads from.
             dg1.RowCount = 0;
-            lldsp.Clear();
-            dddsp.Clear();
+            dspBlocks.Clear();
+            dspRows.Clear();
         }
 
         private void dg1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            int idx1 = e.ColumnIndex;
-            if (idx1 >= 7) return;
-            SortOrder top = dg1.Columns[idx1].HeaderCell.SortGlyphDirection;
+            if (e.ColumnIndex >= 7) return;
+            SortOrder current = dg1.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection;
             // None or Descending goes to Ascending, and Ascending goes to Descending.
-            SortOrder next = top == SortOrder.None || top == SortOrder.Descending
+            SortOrder next = current == SortOrder.None || current == SortOrder.Descending
                 ? SortOrder.Ascending
                 : SortOrder.Descending;
-            SortByIndex(idx1, next);
+            SortByIndex(e.ColumnIndex, next);
         }
 
         public void SortByIndex(int index, SortOrder order)
         {
             DataGridViewColumnHeaderCell hdr = dg1.Columns[index].HeaderCell;
-            SortOrder ord = order;
 
             // Value, SubText and Desc (columns 3 to 5) fall to default, so rows keep their order
             // while the glyph still changes.
             switch (index)
             {
                 case 0:
-                    lldsp = ord == SortOrder.Descending ?
-                        lldsp.OrderByDescending(x => x.Name).ToList() : lldsp.OrderBy(x => x.Name).ToList();
+                    dspBlocks = order == SortOrder.Descending ?
+                        dspBlocks.OrderByDescending(x => x.Name).ToList() : dspBlocks.OrderBy(x => x.Name).ToList();
                     break;
                 case 1:
-                    lldsp = ord == SortOrder.Descending ?
-                        lldsp.OrderByDescending(x => x.DspAddr).ToList() : lldsp.OrderBy(x => x.DspAddr).ToList();
+                    dspBlocks = order == SortOrder.Descending ?
+                        dspBlocks.OrderByDescending(x => x.DspAddr).ToList() : dspBlocks.OrderBy(x => x.DspAddr).ToList();
                     break;
                 case 2:
-                    lldsp = ord == SortOrder.Descending ?
-                        lldsp.OrderByDescending(x => x.ChgdCount).ToList() : lldsp.OrderBy(x => x.ChgdCount).ToList();
+                    dspBlocks = order == SortOrder.Descending ?
+                        dspBlocks.OrderByDescending(x => x.ChgdCount).ToList() : dspBlocks.OrderBy(x => x.ChgdCount).ToList();
                     break;
                 case 6:
-                    lldsp = ord == SortOrder.Descending ?
-                        lldsp.OrderByDescending(x => x.SubNo).ToList() : lldsp.OrderBy(x => x.SubNo).ToList();
+                    dspBlocks = order == SortOrder.Descending ?
+                        dspBlocks.OrderByDescending(x => x.SubNo).ToList() : dspBlocks.OrderBy(x => x.SubNo).ToList();
                     break;
                 default:
                     break;
             }
 
-            hdr.SortGlyphDirection = ord;
-            // Live updates find rows through dddsp, so it must be rebuilt after every reorder or
+            hdr.SortGlyphDirection = order;
+            // Live updates find rows through dspRows, so it must be rebuilt after every reorder or
             // they land on the wrong row.
-            dddsp.Clear();
-            for (int i = 0; i < lldsp.Count; i++)
+            dspRows.Clear();
+            for (int i = 0; i < dspBlocks.Count; i++)
             {
-                dddsp.Add(lldsp[i].Name, i);
+                dspRows.Add(dspBlocks[i].Name, i);
             }
             dg1.Refresh();
         }
@@ -422,7 +415,7 @@ namespace Jaldavia.FORM
             if (e.RowIndex < 0) return;
             if (e.ColumnIndex != 3) return;
 
-            // The name is read from column 0, which CellValueNeeded fills from lldsp.
+            // The name is read from column 0, which CellValueNeeded fills from dspBlocks.
             var name = dg1[0, e.RowIndex].Value.ToString();
             if (plc.HasBitName(name))
             {
@@ -445,10 +438,10 @@ namespace Jaldavia.FORM
                 if (wd.Format.Equals("A"))
                 {
                     var preValue = wd.Value;
-                    AskVirtualKB vvk = new AskVirtualKB();
-                    if( vvk.ShowDialog() == DialogResult.OK)
+                    AskVirtualKB keyboard = new AskVirtualKB();
+                    if( keyboard.ShowDialog() == DialogResult.OK)
                     {
-                        var curValue = vvk.AskValue;
+                        var curValue = keyboard.AskValue;
                         string msg2 = string.Format("[ {0} ]{1} Pre value =[{2}], New Value = [{3}] : Do you want to change ?", name, Environment.NewLine, preValue, curValue);
                         AskConfirm cnfrm = new AskConfirm() { AskText = msg2 };
                         if (cnfrm.ShowDialog() == DialogResult.OK)
@@ -459,20 +452,20 @@ namespace Jaldavia.FORM
                 } else
                 {
                     double oldValue = wd.DoubleValue;
-                    AskNumpad anum = new AskNumpad() { AskOrgV = wd.Value, AskTitle = wd.Name };
-                    if (anum.ShowDialog() == DialogResult.OK)
+                    AskNumpad numpad = new AskNumpad() { AskOrgV = wd.Value, AskTitle = wd.Name };
+                    if (numpad.ShowDialog() == DialogResult.OK)
                     {
-                        string spat = anum.AskNewV;
-                        double iii = spat.doubleOf();
+                        string entered = numpad.AskNewV;
+                        double newValue = entered.doubleOf();
                         // An unchanged number returns without asking. Otherwise the entered
                         // string, not the parsed number, is written.
-                        if (oldValue == iii) return;
+                        if (oldValue == newValue) return;
 
-                        string msg2 = string.Format("[ {0} ]{1} Pre value =[{2}], New Value = [{3}] : Do you want to change ?", name, Environment.NewLine, oldValue, spat);
+                        string msg2 = string.Format("[ {0} ]{1} Pre value =[{2}], New Value = [{3}] : Do you want to change ?", name, Environment.NewLine, oldValue, entered);
                         AskConfirm cnfrm = new AskConfirm() { AskText = msg2 };
                         if (cnfrm.ShowDialog() == DialogResult.OK)
                         {
-                            plc.WriteWord(name, spat);
+                            plc.WriteWord(name, entered);
                         }
                     }
 
