@@ -26,9 +26,9 @@ namespace Jaldavia
 			{
 				
 				var app = new Floware.Spring.AppContextXmlFile(new string[] { springConfig });
-				var SingleObject = app.GetObjectNamesForType(source).FirstOrDefault();
-				AssertExt.assertFalse(StringExt.empty(SingleObject), "{0} spring id not exist", source);
-				forms.Application.Run(app[SingleObject] as forms.Form);
+				var id = app.GetObjectNamesForType(source).FirstOrDefault();
+				AssertExt.assertFalse(StringExt.empty(id), "{0} spring id not exist", source);
+				forms.Application.Run(app[id] as forms.Form);
 			}	
 			catch (Exception ex)
 			{
@@ -63,10 +63,9 @@ namespace Jaldavia
 			return string.Join("_", new[] { prefix, !name.empty() && group != null ? group.AskName : null, name }.Where(x => !x.empty()));
 		}
 
-		public static void csvFile(this forms.DataGridView dataGrid,string path)
+		public static void csvFile(this forms.DataGridView grid,string path)
 		{
-			var grid = dataGrid;
-			var gridName = grid.Name.ToString();
+			var gridName = grid.Name;
 			// Assumes the grid name has a three-character prefix; with a name "dgvOrders" the
 			// suffix is "Orders". Names shorter than three characters give no suffix.
 			var suffix = gridName.Length < 3 ? string.Empty : gridName.Substring(3, gridName.Length - 3);
@@ -102,7 +101,7 @@ namespace Jaldavia
 			int ColumnCount = grid.ColumnCount;
 			int RowCount = grid.Rows.Count;
 			// Cells are separated by commas, so data lines carry as many fields as the header.
-			z.Add(string.Join(",", ((System.Collections.IEnumerable)grid.Columns).Cast<forms.DataGridViewColumn>().Select(x => x.HeaderText)));
+			z.Add(string.Join(",", grid.Columns.Cast<forms.DataGridViewColumn>().Select(x => x.HeaderText)));
 			z.Line();
 			for (int i = 0; i < RowCount; i++)
 			{
