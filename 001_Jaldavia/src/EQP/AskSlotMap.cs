@@ -199,18 +199,18 @@ namespace Jaldavia.EQP
             for (int i = 0; i < slotCount; i++)
             {
                 int no = AskSlotTop ? i + 1 : slotCount - i;
-                var sltKey = new AskSlot
+                var slot = new AskSlot
                 {
                     No = no,
                     Text = no.ToString("d2")
                 };
-                DataGridViewButtonCell btnColumn = dg1[0, i] as DataGridViewButtonCell;
-                btnColumn.Style.ForeColor = this.AskColorText;
+                DataGridViewButtonCell cell = dg1[0, i] as DataGridViewButtonCell;
+                cell.Style.ForeColor = this.AskColorText;
                 // The selection colours copy the normal ones, so a selected cell looks unchanged.
-                btnColumn.Style.SelectionBackColor = btnColumn.Style.BackColor;
-                btnColumn.Style.SelectionForeColor = btnColumn.Style.ForeColor;
-                btnColumn.Value = this.AskViewText ? sltKey.Text : string.Empty;
-                slots[no] = sltKey;
+                cell.Style.SelectionBackColor = cell.Style.BackColor;
+                cell.Style.SelectionForeColor = cell.Style.ForeColor;
+                cell.Value = this.AskViewText ? slot.Text : string.Empty;
+                slots[no] = slot;
             }
             if (this.DesignMode)
             {

@@ -473,7 +473,6 @@ namespace Jaldavia.STK {
 		}
 
 		#region Component Designer generated code	
-		#region Component Designer generated code	
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -515,8 +514,6 @@ namespace Jaldavia.STK {
 			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
 			this.ResumeLayout(false);
 		}
-
-		#endregion
 
 		#endregion
 
