@@ -89,7 +89,7 @@ namespace Jaldavia.STK
             SetColorBusy();
             // Attached after InitializeComponent, so the 80x40 size set there does not place the
             // button; it keeps its default size until the tile is next resized.
-            Resize += (sender, e) => AskCrane_Resize(sender, e);
+            Resize += AskCrane_Resize;
             // Only clicks on the button or the centre panel raise the tile's Click; the side
             // labels do not forward theirs.
             btnCenter.Click += (sender, e) => OnClick(e);
@@ -102,22 +102,22 @@ namespace Jaldavia.STK
         /// </summary>
         private void AskCrane_Resize(object sender, System.EventArgs e)
         {
-            double chk1 = panel.Width * 0.6;
-            double chk2 = panel.Height * 0.6;
+            double sideByWidth = panel.Width * 0.6;
+            double sideByHeight = panel.Height * 0.6;
             int cx = panel.Width / 2;
             int cy = panel.Height / 2;
             // Example: a 48x38 panel gives 28.8 and 22.8, so the side is 22 and the location is
             // (24-11, 19-11-1) = (13, 7).
-            if (chk1 > chk2)
+            if (sideByWidth > sideByHeight)
             {
-                btnCenter.Width = btnCenter.Height = (int)chk2;
+                btnCenter.Width = btnCenter.Height = (int)sideByHeight;
                 // In this wide branch the button sits one pixel above centre.
-                btnCenter.Location = new Point(cx - (int)(chk2 / 2), cy - (int)(chk2 / 2) - 1);
+                btnCenter.Location = new Point(cx - (int)(sideByHeight / 2), cy - (int)(sideByHeight / 2) - 1);
             }
             else
             {
-                btnCenter.Width = btnCenter.Height = (int)chk1;
-                btnCenter.Location = new Point(cx - (int)(chk1 / 2), cy - (int)(chk1 / 2));
+                btnCenter.Width = btnCenter.Height = (int)sideByWidth;
+                btnCenter.Location = new Point(cx - (int)(sideByWidth / 2), cy - (int)(sideByWidth / 2));
             }
         }
         [Category(CAT_ASK)]
@@ -213,18 +213,18 @@ namespace Jaldavia.STK
         private void SetColorState()
         {
             // When the crane is unused, the not-used colour wins whatever the service state is.
-            if (used == true)
-                panel.BackColor = inService == true ? colorInService : colorOutOfService;
+            if (used)
+                panel.BackColor = inService ? colorInService : colorOutOfService;
             else
                 panel.BackColor = colorNotUsed;
         }
         private void SetColorStatus()
         {
-            btnCenter.BackColor = occupied == true ? colorFull : colorEmpty;
+            btnCenter.BackColor = occupied ? colorFull : colorEmpty;
         }
         private void SetColorBusy()
         {
-            lblLeft.BackColor = lblRight.BackColor = busy == true ? colorBusy : colorIdle;
+            lblLeft.BackColor = lblRight.BackColor = busy ? colorBusy : colorIdle;
         }
         protected override void Dispose(bool disposing)
         {
