@@ -5,7 +5,8 @@ using Floware.PLC.Model;
 
 namespace Jaldavia.EXT {
     /// <summary>
-    /// A belt whose parent is this panel puts AskName as a segment in its tag names.
+    /// A control whose parent is this panel (AskBit, AskWord, AskBelt, ...) puts AskName as a
+    /// segment in its tag names.
     /// </summary>
     [ToolboxItem(true),
      DefaultEvent("Click")]
