@@ -20,7 +20,7 @@ namespace MotorEx
         {
             List<CatWordBlock> mpos = new List<CatWordBlock>();
             mpos.Add(MakeWd(0, "PWR", 1, N));
-            mpos.Add(MakeWd(01, "WKC", 1, N));
+            mpos.Add(MakeWd(1, "WKC", 1, N));
 
             mpos.ForEach(x => x.IsWatch = true);
             return mpos;
@@ -32,14 +32,13 @@ namespace MotorEx
             // here run from +1 up to +12 and must stay below +20 or they overlap the next slot.
             int wddr = slNo * MAP_SZ;
             List<CatWordBlock> mpos = new List<CatWordBlock>();
-            var names = Enum.GetValues(typeof(MotorWdY));
             // Two-word values advance the offset by two: position at +1/+2, speed at +3/+4, accel
             // at +5/+6, decel at +7/+8, velocity at +9/+10.
             mpos.Add(MakeWd(wddr + 1, "S{0}_{1}".format(slNo, MotorWdY.PP_POS), 2, SI, MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 3, "S{0}_{1}".format(slNo, MotorWdY.PP_SPD), 2, "N", MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 5, "S{0}_{1}".format(slNo, MotorWdY.PP_ACCEL), 2, "N", MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 7, "S{0}_{1}".format(slNo, MotorWdY.PP_DECEL), 2, "N", MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 9, "S{0}_{1}".format(slNo, MotorWdY.PV_SPD), 2, "N", MT_POS, MF_POS));
+            mpos.Add(MakeWd(wddr + 3, "S{0}_{1}".format(slNo, MotorWdY.PP_SPD), 2, N, MT_POS, MF_POS));
+            mpos.Add(MakeWd(wddr + 5, "S{0}_{1}".format(slNo, MotorWdY.PP_ACCEL), 2, N, MT_POS, MF_POS));
+            mpos.Add(MakeWd(wddr + 7, "S{0}_{1}".format(slNo, MotorWdY.PP_DECEL), 2, N, MT_POS, MF_POS));
+            mpos.Add(MakeWd(wddr + 9, "S{0}_{1}".format(slNo, MotorWdY.PV_SPD), 2, N, MT_POS, MF_POS));
             // The operating mode is a byte entry at word +12, byte index 0, so the words from +1
             // to +10 are not shared with it.
             mpos.Add(MakeWdb(wddr + 12, "S{0}_{1}".format(slNo, MotorWdY.OP_MODE), 0));
@@ -53,11 +52,10 @@ namespace MotorEx
         {
             int wddr = slNo * MAP_SZ;
             List<CatWordBlock> mpos = new List<CatWordBlock>();
-            var names = Enum.GetValues(typeof(MotorWdY));
             mpos.Add(MakeWd(wddr + 1, "S{0}_{1}".format(slNo, MotorWdY.PP_POS), 2, SI, MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 3, "S{0}_{1}".format(slNo, MotorWdY.PP_SPD), 2, "N", MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 5, "S{0}_{1}".format(slNo, MotorWdY.PP_ACCEL), 2, "N", MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 7, "S{0}_{1}".format(slNo, MotorWdY.PP_DECEL), 2, "N", MT_POS, MF_POS));
+            mpos.Add(MakeWd(wddr + 3, "S{0}_{1}".format(slNo, MotorWdY.PP_SPD), 2, N, MT_POS, MF_POS));
+            mpos.Add(MakeWd(wddr + 5, "S{0}_{1}".format(slNo, MotorWdY.PP_ACCEL), 2, N, MT_POS, MF_POS));
+            mpos.Add(MakeWd(wddr + 7, "S{0}_{1}".format(slNo, MotorWdY.PP_DECEL), 2, N, MT_POS, MF_POS));
             // Without the velocity word, the mode byte moves to +9, right after decel, so this
             // layout differs from MotWordY at that offset.
             mpos.Add(MakeWdb(wddr + 9, "S{0}_{1}".format(slNo, MotorWdY.OP_MODE), 0));
@@ -78,7 +76,7 @@ namespace MotorEx
             // Torque is a single signed word with multiplier 1, so the error code that follows
             // sits at +6.
             mpos.Add(MakeWd(wddr + 5, "S{0}_{1}".format(slNo, MotorWdX.CURR_TOQ), 1, SI, 1, MF_TQ));
-            mpos.Add(MakeWd(wddr + 6, "S{0}_{1}".format(slNo, MotorWdX.ERR_CODE), 1, "N"));
+            mpos.Add(MakeWd(wddr + 6, "S{0}_{1}".format(slNo, MotorWdX.ERR_CODE), 1, N));
 
             mpos.ForEach(x => x.SlaveNo = slNo);
             mpos.ForEach(x => x.IsWatch = true);
@@ -94,7 +92,7 @@ namespace MotorEx
             List<CatWordBlock> mpos = new List<CatWordBlock>();
             mpos.Add(MakeWd(wddr + 1, "S{0}_{1}".format(slNo, MotorWdX.CURR_POS), 2, SI, MT_POS, MF_POS));
             mpos.Add(MakeWd(wddr + 3, "S{0}_{1}".format(slNo, MotorWdX.CURR_SPD), 2, SI, MT_POS, MF_POS));
-            mpos.Add(MakeWd(wddr + 5, "S{0}_{1}".format(slNo, MotorWdX.ERR_CODE), 1, "N"));
+            mpos.Add(MakeWd(wddr + 5, "S{0}_{1}".format(slNo, MotorWdX.ERR_CODE), 1, N));
 
             mpos.ForEach(x => x.SlaveNo = slNo);
             mpos.ForEach(x => x.IsWatch = true);
@@ -111,8 +109,7 @@ namespace MotorEx
             int wddr = slNo * MAP_SZ;
             List<CatBitBlock> mpos = new List<CatBitBlock>();
 
-            var enums = Enum.GetValues(typeof(MotorBitX));
-            foreach (MotorBitX t in enums)
+            foreach (MotorBitX t in Enum.GetValues(typeof(MotorBitX)))
                 mpos.Add(MakeBit(wddr, (int)t, "S{0}_{1}".format(slNo, t)));
 
             mpos.ForEach(x => x.SlaveNo = slNo);
@@ -123,8 +120,7 @@ namespace MotorEx
             int wddr = slNo * MAP_SZ;
             List<CatBitBlock> mpos = new List<CatBitBlock>();
 
-            var enums = Enum.GetValues(typeof(MotorBitY));
-            foreach (MotorBitY t in enums)
+            foreach (MotorBitY t in Enum.GetValues(typeof(MotorBitY)))
                 mpos.Add(MakeBit(wddr, (int)t, "S{0}_{1}".format(slNo, t)));
 
             mpos.ForEach(x => x.SlaveNo = slNo);
@@ -139,10 +135,10 @@ namespace MotorEx
         }
 
         #region private make functions
-        static CatBitBlock MakeBit(int wdr, int bidx, string name)
+        static CatBitBlock MakeBit(int wddr, int bidx, string name)
         {
             CatBitBlock bit = new CatBitBlock();
-            bit.Address = wdr;
+            bit.Address = wddr;
             bit.Name = name;
             bit.BitIndex = bidx;
             return bit;
@@ -151,7 +147,7 @@ namespace MotorEx
         /// point is the word count (1 or 2); mp and mf give the display multiplier and its numeric
         /// format string.
         /// </summary>
-        static CatWordBlock MakeWd(int wddr, string name, int point, string format = "SI", int mp = 1, string mf = "") // for ecat wtd and rd
+        static CatWordBlock MakeWd(int wddr, string name, int point, string format = SI, int mp = 1, string mf = "") // for ecat wtd and rd
         {
             CatWordBlock word = new CatWordBlock();
             word.Address = wddr;
@@ -167,10 +163,10 @@ namespace MotorEx
         /// Returns the byte block typed as a word block so it can go into the same list as the word
         /// entries.
         /// </summary>
-        static CatWordBlock MakeWdb(int wdr, string name, int idx)
+        static CatWordBlock MakeWdb(int wddr, string name, int idx)
         {
             CatByteBlock word = new CatByteBlock();
-            word.Address = wdr;
+            word.Address = wddr;
             word.Name = name;
             word.Idx = idx;
             return word;
