@@ -36,7 +36,7 @@ namespace MotorEx {
 		AskBit askBit37;
 		AskBit askBit38;
 		AskBit askBit40;
-		AskBit askMove2;
+		AskBit askOpEnable;
 		AskBit askBit43;
 		AskBit askBit44;
 		AskWord askCP;
@@ -242,7 +242,7 @@ namespace MotorEx {
 			this.askBit37 = new Jaldavia.BIT.AskBit();
 			this.askBit38 = new Jaldavia.BIT.AskBit();
 			this.askBit40 = new Jaldavia.BIT.AskBit();
-			this.askMove2 = new Jaldavia.BIT.AskBit();
+			this.askOpEnable = new Jaldavia.BIT.AskBit();
 			this.askBit43 = new Jaldavia.BIT.AskBit();
 			this.askBit44 = new Jaldavia.BIT.AskBit();
 			this.bJogSlow = new System.Windows.Forms.Button();
@@ -294,7 +294,7 @@ namespace MotorEx {
 			this.askGroup2.Controls.Add(this.askBit37);
 			this.askGroup2.Controls.Add(this.askBit38);
 			this.askGroup2.Controls.Add(this.askBit40);
-			this.askGroup2.Controls.Add(this.askMove2);
+			this.askGroup2.Controls.Add(this.askOpEnable);
 			this.askGroup2.Controls.Add(this.askBit43);
 			this.askGroup2.Controls.Add(this.askBit44);
 			this.askGroup2.Location = new System.Drawing.Point(49, 40);
@@ -796,22 +796,22 @@ namespace MotorEx {
 			this.askBit40.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.askBit40.UseVisualStyleBackColor = false;
 			// 
-			// askMove2
+			// askOpEnable
 			// 
-			this.askMove2.AskBitOn = false;
-			this.askMove2.AskColorBitOff = System.Drawing.Color.Transparent;
-			this.askMove2.AskColorBitOn = System.Drawing.Color.Lime;
-			this.askMove2.AskNameLP = "OP_ENABLE";
-			this.askMove2.AskNameSW = null;
-			this.askMove2.AskText = "OpEnable";
-			this.askMove2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.askMove2.Location = new System.Drawing.Point(342, 89);
-			this.askMove2.Name = "askMove2";
-			this.askMove2.Size = new System.Drawing.Size(90, 37);
-			this.askMove2.TabIndex = 120;
-			this.askMove2.Text = "OpEnable";
-			this.askMove2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.askMove2.UseVisualStyleBackColor = false;
+			this.askOpEnable.AskBitOn = false;
+			this.askOpEnable.AskColorBitOff = System.Drawing.Color.Transparent;
+			this.askOpEnable.AskColorBitOn = System.Drawing.Color.Lime;
+			this.askOpEnable.AskNameLP = "OP_ENABLE";
+			this.askOpEnable.AskNameSW = null;
+			this.askOpEnable.AskText = "OpEnable";
+			this.askOpEnable.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.askOpEnable.Location = new System.Drawing.Point(342, 89);
+			this.askOpEnable.Name = "askOpEnable";
+			this.askOpEnable.Size = new System.Drawing.Size(90, 37);
+			this.askOpEnable.TabIndex = 120;
+			this.askOpEnable.Text = "OpEnable";
+			this.askOpEnable.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.askOpEnable.UseVisualStyleBackColor = false;
 			// 
 			// askBit43
 			// 
