@@ -36,7 +36,7 @@ namespace CatServer
                 case 0x1D:
                     text = "SM configuration for output process data is invalid";
                     break;
-                case 30:
+                case 0x1E:
                     text = "SM configuration for input process data is invalid";
                     break;
                 case 0x20:
@@ -98,9 +98,9 @@ namespace CatServer
                 throw new ArgumentOutOfRangeException(nameof(length));
             lock (source)
             {
-                byte[] session = new byte[length];
-                Array.Copy(source, idx, session, 0, length);
-                return session;
+                byte[] bs = new byte[length];
+                Array.Copy(source, idx, bs, 0, length);
+                return bs;
             }
         }
 

@@ -178,22 +178,22 @@ namespace CatServer
                     break;
 
                 case CatSubCmd.SetWordOnBit:
-                    byte b1 = mb.ReadByte();
-                    byte b2 = mb.ReadByte();
+                    byte byteIdx = mb.ReadByte();
+                    byte byteValue = mb.ReadByte();
                     CatDevice catDevice = CatDevice.M;
                     if (deviceCode == CatDevice.M.Code)
-                        M[wddr * 2 + b1] = b2;
+                        M[wddr * 2 + byteIdx] = byteValue;
                     else if (deviceCode == CatDevice.Y.Code)
                     {
                         catDevice = CatDevice.Y;
-                        Y[wddr * 2 + b1] = b2;
+                        Y[wddr * 2 + byteIdx] = byteValue;
                     }
                     else if (deviceCode == CatDevice.X.Code)
                     {
                         catDevice = CatDevice.X;
-                        X[wddr * 2 + b1] = b2;
+                        X[wddr * 2 + byteIdx] = byteValue;
                     }
-                    logger.I("[{0}{1:d4}.{2}] {3:X2} ({3:N0})", catDevice, wddr, b1, b2);
+                    logger.I("[{0}{1:d4}.{2}] {3:X2} ({3:N0})", catDevice, wddr, byteIdx, byteValue);
                     break;
 
                 case CatSubCmd.SetWordOnBlock:
