@@ -14,7 +14,7 @@ namespace Tests
         public CatServerTests(CatServerFixture server) { this.server = server; }
 
         [Fact]
-        public void C1_serves_several_clients_and_closes_one_that_drops()
+        public void Serves_several_clients_and_closes_one_that_drops()
         {
             server.WaitLog("TCP LISTENING 12004");
             Assert.Contains("TCP LISTENING 12004", File.ReadAllText(Path.Combine(server.Folder, "LOG", "CatServer.log")));
@@ -30,7 +30,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C2_ReadBlock_returns_count_words_and_logs_a_bad_count_or_device()
+        public void ReadBlock_returns_count_words_and_logs_a_bad_count_or_device()
         {
             using (var client = new Client())
             {
@@ -46,7 +46,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C3_SetBitOn_sets_and_clears_a_bit_and_refuses_an_unknown_device()
+        public void SetBitOn_sets_and_clears_a_bit_and_refuses_an_unknown_device()
         {
             using (var client = new Client())
             {
@@ -66,7 +66,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C4_SetWordOnBit_writes_one_byte_of_a_word()
+        public void SetWordOnBit_writes_one_byte_of_a_word()
         {
             using (var client = new Client())
             {
@@ -78,7 +78,7 @@ namespace Tests
         }
 
         [Fact]
-        public void C5_SetWordOnBlock_copies_two_or_four_bytes_and_logs_the_value()
+        public void SetWordOnBlock_copies_two_or_four_bytes_and_logs_the_value()
         {
             using (var client = new Client())
             {

@@ -63,7 +63,7 @@ namespace Tests
         static bool MessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
 
         [Fact]
-        public void J1_AskForm_pushes_plc_changes_into_its_controls_and_sends_their_writes()
+        public void AskForm_pushes_plc_changes_into_its_controls_and_sends_their_writes()
         {
             Panel((form, context, client) =>
             {
@@ -133,7 +133,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J2_AskFormBoot_shows_pages_from_its_bottom_buttons_with_state_clock_and_exit_confirmation()
+        public void AskFormBoot_shows_pages_from_its_bottom_buttons_with_state_clock_and_exit_confirmation()
         {
             Example((boot, context, client) =>
             {
@@ -158,7 +158,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_AskFormMenu_shows_pages_from_its_menu_buttons()
+        public void AskFormMenu_shows_pages_from_its_menu_buttons()
         {
             Ui.Run(() =>
             {
@@ -189,7 +189,7 @@ namespace Tests
             Ui.Call(io, "dg1_CellMouseDoubleClick", io.dg1, new DataGridViewCellMouseEventArgs(3, Row(io, name), 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
 
         [Fact]
-        public void J4_AskFormIO_lists_sorts_clears_updates_and_writes_in_write_mode()
+        public void AskFormIO_lists_sorts_clears_updates_and_writes_in_write_mode()
         {
             Example((boot, context, client) =>
             {
@@ -245,7 +245,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_AskFormXY_lists_each_key_with_live_bits()
+        public void AskFormXY_lists_each_key_with_live_bits()
         {
             Example((boot, context, client) =>
             {
@@ -262,7 +262,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J6_AskBit_lamp_follows_its_bit_and_a_normal_switch_is_momentary()
+        public void AskBit_lamp_follows_its_bit_and_a_normal_switch_is_momentary()
         {
             Panel((form, context, client) =>
             {
@@ -364,7 +364,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J7_AskWord_shows_plain_or_hex_values_and_writes_numbers_within_its_range()
+        public void AskWord_shows_plain_or_hex_values_and_writes_numbers_within_its_range()
         {
             Panel((form, context, client) =>
             {
@@ -384,7 +384,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J8_AskState_shows_the_model_matching_the_word()
+        public void AskState_shows_the_model_matching_the_word()
         {
             Panel((form, context, client) =>
             {
@@ -398,7 +398,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J9_AskBitImage_shows_its_image_by_index_and_size_on_and_off()
+        public void AskBitImage_shows_its_image_by_index_and_size_on_and_off()
         {
             Panel((form, context, client) =>
             {
@@ -414,7 +414,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J10_AskBelt_and_AskDiverter_show_direction_occupied_and_service()
+        public void AskBelt_and_AskDiverter_show_direction_occupied_and_service()
         {
             Panel((form, context, client) =>
             {
@@ -434,7 +434,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J11_AskPort_and_AskCrane_colour_their_states()
+        public void AskPort_and_AskCrane_colour_their_states()
         {
             Ui.Run(() =>
             {
@@ -458,7 +458,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_AskBank_and_AskSlotMap_number_their_cells_and_raise_clicks()
+        public void AskBank_and_AskSlotMap_number_their_cells_and_raise_clicks()
         {
             Ui.Run(() =>
             {
@@ -500,7 +500,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_AskGroup_names_its_tags_and_AskShowButton_takes_images()
+        public void AskGroup_names_its_tags_and_AskShowButton_takes_images()
         {
             Panel((form, context, client) =>
             {
@@ -518,7 +518,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_LINQ_boot_starts_a_program_from_its_Spring_file_and_csvFile_exports_a_grid()
+        public void LINQ_boot_starts_a_program_from_its_Spring_file_and_csvFile_exports_a_grid()
         {
             Ui.Run(() =>
             {

@@ -52,7 +52,7 @@ namespace Tests
         static bool Logged(string text) => log.GetEvents().Any(x => x.RenderedMessage.Contains(text));
 
         [Fact]
-        public void M1_starts_registers_the_slave_and_sets_the_PLC_word_on_connect_and_disconnect()
+        public void Starts_registers_the_slave_and_sets_the_PLC_word_on_connect_and_disconnect()
         {
             Panel((form, client) =>
             {
@@ -70,7 +70,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M2_status_bits_light_their_lamps_and_go_dark()
+        public void Status_bits_light_their_lamps_and_go_dark()
         {
             Panel((form, client) =>
             {
@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M3_values_show_scaled_and_formatted()
+        public void Values_show_scaled_and_formatted()
         {
             Panel((form, client) =>
             {
@@ -105,7 +105,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M4_switches_write_their_request_bits()
+        public void Switches_write_their_request_bits()
         {
             Panel((form, client) =>
             {
@@ -135,7 +135,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M5_a_set_point_clicked_takes_a_number_and_writes_it()
+        public void A_set_point_clicked_takes_a_number_and_writes_it()
         {
             Panel((form, client) =>
             {
@@ -150,7 +150,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M6_Move_2nd_writes_each_target_after_the_set_point_acknowledge_rises_and_falls()
+        public void Move_2nd_writes_each_target_after_the_set_point_acknowledge_rises_and_falls()
         {
             Panel((form, client) =>
             {
@@ -170,7 +170,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M7_jog_slow_and_normal_write_speed_accel_and_decel()
+        public void Jog_slow_and_normal_write_speed_accel_and_decel()
         {
             Panel((form, client) =>
             {
@@ -182,7 +182,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M8_Yas_Gear_runs_its_timed_moves()
+        public void Yas_Gear_runs_its_timed_moves()
         {
             Panel((form, client) =>
             {
@@ -195,7 +195,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M9_quick_stop_writes_speed_zero_and_Move_To()
+        public void Quick_stop_writes_speed_zero_and_Move_To()
         {
             Panel((form, client) =>
             {
@@ -206,7 +206,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M10_torque_slope_is_set_and_read_back_through_the_mailbox()
+        public void Torque_slope_is_set_and_read_back_through_the_mailbox()
         {
             Panel((form, client) =>
             {
@@ -220,7 +220,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M11_the_ToolTip_switch_turns_address_tooltips_on_and_off()
+        public void The_ToolTip_switch_turns_address_tooltips_on_and_off()
         {
             Panel((form, client) =>
             {
@@ -237,7 +237,7 @@ namespace Tests
         }
 
         [Fact]
-        public void M12_changes_and_writes_are_logged_but_NoLoG_words_are_not()
+        public void Changes_and_writes_are_logged_but_NoLoG_words_are_not()
         {
             Panel((form, client) =>
             {
