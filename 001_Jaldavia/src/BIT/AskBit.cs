@@ -293,8 +293,8 @@ namespace Jaldavia.BIT
                     ThreadExt.pool(true, () =>
                     {
                         int height = label1.Height;
-                        Color co = LampColor;
-                        Color ct = LampColor == AskColorBitOn ? AskColorBitOff : AskColorBitOn;
+                        Color startColor = LampColor;
+                        Color holdColor = LampColor == AskColorBitOn ? AskColorBitOff : AskColorBitOn;
                         int count = 20;
                         for (int i = 0; i < count; i++)
                         {
@@ -309,16 +309,16 @@ namespace Jaldavia.BIT
                                 // colour.
                                 if (i >= count - 1)
                                 {
-                                    this.invoke(LongBtnBeepWrite, height, co);
+                                    this.invoke(LongBtnBeepWrite, height, startColor);
                                 }
                                 else
                                 {
-                                    this.invoke(LongBtnChgLblHeight, (int)((double)height / count * i), ct);
+                                    this.invoke(LongBtnChgLblHeight, (int)((double)height / count * i), holdColor);
                                 }
                             }
                             else
                             {
-                                this.invoke(LongBtnChgLblHeight, height, co);
+                                this.invoke(LongBtnChgLblHeight, height, startColor);
                                 break;
                             }
                         }
